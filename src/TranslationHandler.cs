@@ -118,9 +118,9 @@ namespace CyreLio.Translation
         {
             string translation = null;
 
-            if (Translation?.Property.Where(x => x.Name.Equals(key, StringComparison.OrdinalIgnoreCase)).Count() == 1)
+            if (Translation?.Property?.Where(x => string.Equals(x.Name, key, StringComparison.OrdinalIgnoreCase)).Count() == 1)
             {
-                translation = Translation?.Property?.FirstOrDefault(x => x.Name.Equals(key, StringComparison.OrdinalIgnoreCase))?.Value;
+                translation = Translation?.Property?.FirstOrDefault(x => string.Equals(x.Name, key, StringComparison.OrdinalIgnoreCase))?.Value;
             }
 
             if (parameters is not null && parameters.Length > 0)

@@ -77,6 +77,8 @@ namespace CyreLio.Translation.Tests
         {
             TranslationHandler.Translation = null;
             Assert.Equal("Greeting", TranslationHandler.Get("Greeting"));
+            TranslationHandler.Translation = new Model.Translation();
+            Assert.Equal("Greeting", TranslationHandler.Get("Greeting"));
 
             TranslationHandler.Load(application);
             Assert.Equal("Hello Ann!", TranslationHandler.Get("GREETING", "Ann"));
