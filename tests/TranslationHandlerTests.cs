@@ -1,6 +1,6 @@
 /*
- * One test for each job of shared/jobs.md, through TranslationHandler as a caller uses it, with
- * the language files under Resources/Lang embedded in this assembly.
+ * Tests of TranslationHandler as a caller uses it, with the language files under Resources/Lang
+ * embedded in this assembly.
  */
 using CyreLio.Base;
 using CyreLio.Translation.Exceptions;
