@@ -29,8 +29,8 @@ namespace CyreLio.Translation
 
             // Only names with both the language prefix and the requested extension count, so a
             // JSON resource is ignored when extension is "xml".
-            List<string> str = application.Assembly.GetManifestResourceNames().Where(x => x.StartsWith($"{@namespace}") && x.EndsWith($".{extension}")).ToList();
-            TranslationList = str.Select(x => 
+            List<string> languageResources = application.Assembly.GetManifestResourceNames().Where(x => x.StartsWith($"{@namespace}") && x.EndsWith($".{extension}")).ToList();
+            TranslationList = languageResources.Select(x => 
             {
                 // The text between the prefix and the extension must be a known culture name. For
                 // "App.Resources.Lang.de.xml" this is "de", and an unknown name makes
@@ -51,11 +51,11 @@ namespace CyreLio.Translation
             // "App.Resources.Lang.en.xml".
             string defaultFileName = @namespace + (prefix == null ? $"en" : $"{prefix}") + $".{extension}";
 
-            if (str.Contains(fileName, StringComparer.OrdinalIgnoreCase))
+            if (languageResources.Contains(fileName, StringComparer.OrdinalIgnoreCase))
             {
 
             }
-            else if (str.Contains(defaultFileName, StringComparer.OrdinalIgnoreCase))
+            else if (languageResources.Contains(defaultFileName, StringComparer.OrdinalIgnoreCase))
             {
                 fileName = defaultFileName;
             }
@@ -64,17 +64,17 @@ namespace CyreLio.Translation
                 // The inner exceptions carry the expected name, the language resources that were
                 // found, and every resource name in the assembly, which helps to diagnose a
                 // missing file.
-                throw new TranslationMisconfigurationException("Missing default language file.", new FileNotFoundException($"{defaultFileName}", new Exception($"{str.FromJson()}", new Exception($"{application.Assembly.GetManifestResourceNames().FromJson()}"))));
+                throw new TranslationMisconfigurationException("Missing default language file.", new FileNotFoundException($"{defaultFileName}", new Exception($"{languageResources.FromJson()}", new Exception($"{application.Assembly.GetManifestResourceNames().FromJson()}"))));
             }
 
             // Matching ignores case, so this returns the resource's stored name with its exact
             // casing for the stream lookup.
-            string streamFile = str.Contains(fileName, StringComparer.OrdinalIgnoreCase) ? str.Where(x => x.Equals(fileName, StringComparison.OrdinalIgnoreCase)).First() : null;
+            string streamFile = languageResources.Contains(fileName, StringComparer.OrdinalIgnoreCase) ? languageResources.Where(x => x.Equals(fileName, StringComparison.OrdinalIgnoreCase)).First() : null;
 
             // Chooses the current culture name when a file for it exists, otherwise the parent
             // culture name. For example, "de-AT" with no "de-AT" file gives "de". This value
             // appears only in the error message below.
-            string name = str.Contains(@namespace + (prefix == null ? $"{ci.Name}" : $"{prefix}_{ci.Name}") + $".{extension}", StringComparer.OrdinalIgnoreCase) ? ci.Name : ci.Parent.Name;
+            string name = languageResources.Contains(@namespace + (prefix == null ? $"{ci.Name}" : $"{prefix}_{ci.Name}") + $".{extension}", StringComparer.OrdinalIgnoreCase) ? ci.Name : ci.Parent.Name;
             Stream stream = null;
             try
             {
