@@ -29,7 +29,7 @@ namespace CyreLio.Translation
 
             // Only names with both the language prefix and the requested extension count, so a
             // JSON resource is ignored when extension is "xml".
-            List<string> languageResources = application.Assembly.GetManifestResourceNames().Where(x => x.StartsWith($"{@namespace}") && x.EndsWith($".{extension}")).ToList();
+            List<string> languageResources = application.Assembly.GetManifestResourceNames().Where(x => x.StartsWith(@namespace) && x.EndsWith($".{extension}")).ToList();
             TranslationList = languageResources.Select(x => 
             {
                 // The text between the prefix and the extension must be a known culture name. For
@@ -49,7 +49,7 @@ namespace CyreLio.Translation
             string fileName = null;
             // The default name is "en", or prefix when one is given. For example,
             // "App.Resources.Lang.en.xml".
-            string defaultFileName = @namespace + (prefix == null ? $"en" : $"{prefix}") + $".{extension}";
+            string defaultFileName = @namespace + (prefix == null ? "en" : prefix) + $".{extension}";
 
             if (languageResources.Contains(fileName, StringComparer.OrdinalIgnoreCase))
             {
@@ -64,7 +64,7 @@ namespace CyreLio.Translation
                 // The inner exceptions carry the expected name, the language resources that were
                 // found, and every resource name in the assembly, which helps to diagnose a
                 // missing file.
-                throw new TranslationMisconfigurationException("Missing default language file.", new FileNotFoundException($"{defaultFileName}", new Exception($"{languageResources.FromJson()}", new Exception($"{application.Assembly.GetManifestResourceNames().FromJson()}"))));
+                throw new TranslationMisconfigurationException("Missing default language file.", new FileNotFoundException(defaultFileName, new Exception(languageResources.FromJson(), new Exception(application.Assembly.GetManifestResourceNames().FromJson()))));
             }
 
             // Matching ignores case, so this returns the resource's stored name with its exact
@@ -74,7 +74,7 @@ namespace CyreLio.Translation
             // Chooses the current culture name when a file for it exists, otherwise the parent
             // culture name. For example, "de-AT" with no "de-AT" file gives "de". This value
             // appears only in the error message below.
-            string name = languageResources.Contains(@namespace + (prefix == null ? $"{ci.Name}" : $"{prefix}_{ci.Name}") + $".{extension}", StringComparer.OrdinalIgnoreCase) ? ci.Name : ci.Parent.Name;
+            string name = languageResources.Contains(@namespace + (prefix == null ? ci.Name : $"{prefix}_{ci.Name}") + $".{extension}", StringComparer.OrdinalIgnoreCase) ? ci.Name : ci.Parent.Name;
             Stream stream = null;
             try
             {
@@ -106,7 +106,7 @@ namespace CyreLio.Translation
                     break;
                 default:
                     // Reached only by values outside the defined LangType members.
-                    throw new TranslationMisconfigurationException($"Unsupported translation type detected.", new ArgumentException($"Invalid value for parameter \"langType\"."));
+                    throw new TranslationMisconfigurationException("Unsupported translation type detected.", new ArgumentException("Invalid value for parameter \"langType\"."));
             }
         }
 
